@@ -88,7 +88,7 @@ namespace Socket_IO_Client
             {
                 updateATextByThread("User joined: " + message.Username);
             });
-            client.On<ChatMessage>("chat message", message =>
+            client.On<ChatMessage>("user left", message =>
             {
                 updateATextByThread("User left: " + message.Username);
             });
