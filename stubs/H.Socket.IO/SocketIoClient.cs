@@ -41,6 +41,7 @@ namespace H.Socket.IO
         {
             this.socket = new SocketIO(uri);
             // The chat server sends camelCase fields (numUsers) for the PascalCase properties read here.
+            // A new options object each time: SocketIOClient adds its converter to the one it is given.
             this.socket.JsonSerializer = new SystemTextJsonSerializer
             {
                 OptionsProvider = () => new JsonSerializerOptions { PropertyNameCaseInsensitive = true }
