@@ -7,6 +7,7 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using System.Runtime.CompilerServices;
@@ -109,7 +110,10 @@ namespace Socket_IO_Client
 
 
             updateATextByThread("Connecting...");
-            client.ConnectAsync(new Uri("ws://localhost:5444"));
+            client.ConnectAsync(new Uri("ws://localhost:5444")).ContinueWith(task =>
+            {
+                updateATextByThread("ExceptionOccurred: " + task.Exception.InnerException.ToString());
+            }, TaskContinuationOptions.OnlyOnFaulted);
             return null;
         }
 
