@@ -82,7 +82,7 @@ namespace Socket_IO_Client
             };
             client.On<ChatMessage>("login",  message =>
             {
-                updateATextByThread("You are logged in. Total number of users: " + System.Convert.ToString(message.NumUsers));
+                updateATextByThread("You are logged in. Total number of users: " + message.NumUsers);
             });
 
             client.On<ChatMessage>("user joined", message =>
